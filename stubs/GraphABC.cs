@@ -13,7 +13,10 @@ namespace GraphABC
     {
         public new void Load(string fname)
         {
-            GraphABC.Draw(graphics => graphics.DrawImage(GraphABC.Picture(fname), 0, 0));
+            using (var picture = GraphABC.Picture(fname))
+            {
+                GraphABC.Draw(graphics => graphics.DrawImage(picture, 0, 0));
+            }
         }
 
         protected override void OnPaint(PaintEventArgs e)
