@@ -8,7 +8,7 @@ namespace Main
     public class Main
     {
         public static ABCObjects.PictureABC StartBtn;
-        public static bool isWating = false;
+        public static volatile bool isWating = false;
         public static ABCObjects.PictureABC CowBoy;
         public static ABCObjects.PictureABC Cowboy2;
         public static bool IsInitialized;
