@@ -32,10 +32,9 @@ namespace Main
         //////Стартовый экран   //////    
         public static void StartClick(int X, int Y, int MB)
         {
-            bool hit = true;
             // Only mouse button 1 counts, and only when the point lies inside the start button
             // picture.
-            if ((MB == 1) && (hit & StartBtn.PtInside(X, Y)))
+            if ((MB == 1) && StartBtn.PtInside(X, Y))
             {
                 // The button is destroyed before the screen is cleared, so it never remains on the
                 // game screen.
